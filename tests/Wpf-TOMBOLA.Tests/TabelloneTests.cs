@@ -7,7 +7,7 @@ namespace Wpf_TOMBOLA
     public class TabelloneTests
     {
         // Estrae tutti i numeri, controllando dopo ogni estrazione quelli segnati sul tabellone.
-        private static List<int> EstraiTutti(Tabellone tabellone)
+        private static void EstraiTutti(Tabellone tabellone)
         {
             List<int> estratti = new List<int>();
             for (int i = 1; i <= 90; i++)
@@ -20,7 +20,6 @@ namespace Wpf_TOMBOLA
                 Assert.Equal(estratti.OrderBy(n => n), Enumerable.Range(1, 90).Where(tabellone.EsisteNumero));
             }
             Assert.True(tabellone.Completato());
-            return estratti;
         }
 
         [Fact]
