@@ -41,7 +41,7 @@ namespace Wpf_TOMBOLA
         {
             int estratto = tabellone.Estrai();
 
-            txtPrecedente1.Text = txtPrecedente.Text;
+            txtPrecedente2.Text = txtPrecedente.Text;
             txtPrecedente.Text = txtEstratto.Text;
             txtEstratto.Text = estratto.ToString();
 
@@ -49,7 +49,7 @@ namespace Wpf_TOMBOLA
 
             if (tabellone.Completato())
             {
-                txtPrecedente1.Text = "";
+                txtPrecedente2.Text = "";
                 txtPrecedente.Text = "";
                 txtEstratto.Text = "";
 
@@ -61,7 +61,7 @@ namespace Wpf_TOMBOLA
         private void Nuovo_Click(object sender, RoutedEventArgs e)
         {
             tabellone.Nuovo();
-            txtPrecedente1.Text = "";
+            txtPrecedente2.Text = "";
             txtPrecedente.Text = "";
             txtEstratto.Text = "";
             btnEstrai.IsEnabled = true;
